@@ -8,6 +8,8 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration;
 /// </summary>
 public interface ISharedConfigurationUtil
 {
+    public string GetHostingEnvironmentName();
+
     public string GetTibcoApiUrl();
 
         public string GetTOSAdminUrl();

@@ -199,7 +199,7 @@ namespace BELMEZA.TOS.Shared
             {
                 // Six digits split as a three-digit year offset and a three-digit day of year; the
                 // year is 1899 plus the offset. Example: "123045" gives year 2022, day 45, so
-                // 12/31/2021 + 45 days = 02/14/2022.
+                // 12/31/2022 + 45 days = 02/14/2023.
                 string a = dateToBeConverted.Substring(0, 3);
                 int y = 1899 + int.Parse(a);
                 int d = int.Parse(dateToBeConverted.Substring(3, 3));
@@ -210,7 +210,7 @@ namespace BELMEZA.TOS.Shared
             if (dateToBeConverted.Length == 5)
             {
                 // Five digits use a two-digit year offset. Example: "99032" gives year 1998 and
-                // 12/31/1997 + 32 days = 02/01/1998.
+                // 12/31/1998 + 32 days = 02/01/1999.
                 string a = dateToBeConverted.Substring(0, 2);
                 int y = 1899 + int.Parse(a);
                 int d = int.Parse(dateToBeConverted.Substring(2, 3));
@@ -529,9 +529,8 @@ namespace BELMEZA.TOS.Shared
             for (DateTime tempDT = startTime; businessSpan.Days < businessDays; tempDT = tempDT.AddDays(1))
             {
                 date = date.AddDays(1);
-                // Holiday dates are at midnight, so this match only succeeds when startDate has no
-                // time part.
-                if (tempDT.DayOfWeek != DayOfWeek.Saturday && tempDT.DayOfWeek != DayOfWeek.Sunday && !thisYearHolidays.Any(i => i.CompareTo(tempDT) == 0))
+                // Holiday dates are at midnight, so the day is compared without its time part.
+                if (tempDT.DayOfWeek != DayOfWeek.Saturday && tempDT.DayOfWeek != DayOfWeek.Sunday && !thisYearHolidays.Any(i => i.CompareTo(tempDT.Date) == 0))
                 {
                     businessSpan = businessSpan.Add(new TimeSpan(1, 0, 0, 0));
                 }

@@ -250,9 +250,8 @@ namespace BELMEZA.TOS.Shared
         /// <returns></returns>
         public static bool IsValidPhoneNumber(string phone)
         {
-            // The anchors apply only to the first alternative; the bare \d{10} and \d{11}
-            // alternatives match anywhere, so any string with ten consecutive digits passes.
-            bool retVal = Regex.IsMatch(phone, @"^[01]?[- .]?(\([2-9]\d{2}\)|[2-9]\d{2})[- .]?\d{3}[- .]?\d{4}$|\d{10}|\d{11}");
+            // Each alternative is anchored, so the whole string must be the phone number.
+            bool retVal = Regex.IsMatch(phone, @"^[01]?[- .]?(\([2-9]\d{2}\)|[2-9]\d{2})[- .]?\d{3}[- .]?\d{4}$|^\d{10}$|^\d{11}$");
             return retVal;
         }
 
@@ -412,13 +411,13 @@ namespace BELMEZA.TOS.Shared
             XmlSerializer xmlSerializer = new XmlSerializer(objectToSerialize.GetType());
             try
             {
-                // A serialization failure is swallowed, so the caller gets whatever partial XML
-                // was written, possibly an empty string.
+                // A serialization failure is thrown on to the caller rather than returning partial
+                // XML.
                 xmlSerializer.Serialize(memoryStream, objectToSerialize);
             }
             catch (System.Exception ex)
             {
-                _ = ex.Message;
+                throw new Exception(ex.Message, ex);
             }
             memoryStream.Position = 0;
             StreamReader streamReader = new StreamReader(memoryStream);
@@ -435,7 +434,6 @@ namespace BELMEZA.TOS.Shared
             string xmlString = SerializeObject(objectToSerialize);
 
             XmlDocument xd = new XmlDocument();
-            // LoadXml throws on the empty or partial output that a failed serialization leaves.
             xd.LoadXml(xmlString);
             //remove version header
             xd.RemoveChild(xd.FirstChild);

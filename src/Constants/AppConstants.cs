@@ -53,9 +53,10 @@ namespace BELMEZA.TOS.Shared.Constants
         public static class Date
         {
             /// <summary>
-            /// Lowercase "mm" means minutes in .NET format strings, not month.
+            /// Month, day and two-digit year; uppercase "MM" is the month, lowercase "mm" would be
+            /// minutes.
             /// </summary>
-            public const string mmddyy = "mm/dd/yy";
+            public const string mmddyy = "MM/dd/yy";
             public const string MMddyyyy = "MM/dd/yyyy";
             public const string MMddyyyy2 = "MM.dd.yyyy";
             public const string yyyyMMdd = "yyyy/MM/dd"; 

@@ -1,6 +1,8 @@
 using BELMEZA.TOS.Shared.Constants;
 using Microsoft.Extensions.Configuration;
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Xunit;
 
 namespace BELMEZA.TOS.Shared.Tests
@@ -16,6 +18,12 @@ namespace BELMEZA.TOS.Shared.Tests
 
             Assert.Equal("Endpoint=sb://bus.example.org/", configuration[SharedConfigurationKey.AppSetting.ConnectionString.ServiceBus.TOS.ReadWritePolicy]);
             Assert.Equal(configuration.GetConnectionString("TOSServiceBusReadWritePolicy"), configuration[SharedConfigurationKey.AppSetting.ConnectionString.ServiceBus.TOS.ReadWritePolicy]);
+        }
+
+        [Fact]
+        public void MonthDayYearFormatPutsTheMonthFirst()
+        {
+            Assert.Equal("02/14/23", new DateTime(2023, 2, 14, 9, 30, 0).ToString(Format.Date.mmddyy, CultureInfo.InvariantCulture));
         }
     }
 }

@@ -67,6 +67,7 @@ namespace BELMEZA.TOS.Shared.Tests
         {
             Assert.True(Util.IsValidPhoneNumber("(555) 123-4567"));
             Assert.False(Util.IsValidPhoneNumber("555-1234"));
+            Assert.False(Util.IsValidPhoneNumber("call 5551234567 now"));
             Assert.True(Util.IsValidNumber("-3.5"));
             Assert.False(Util.IsValidNumber("5."));
             Assert.True(Util.IsValidNumber("42", false));
@@ -113,6 +114,12 @@ namespace BELMEZA.TOS.Shared.Tests
             Assert.Equal(
                 "<NameValuePair xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><Text>Meter</Text><Value>42</Value><Selected>true</Selected></NameValuePair>",
                 Util.SerializeObjectNoXmlHeader(pair));
+        }
+
+        [Fact]
+        public void SerializationFailureThrowsInsteadOfGivingPartialXml()
+        {
+            Assert.Throws<Exception>(() => Util.SerializeObject(new List<object> { new NameValuePair() }));
         }
     }
 }

@@ -135,20 +135,19 @@ namespace BELMEZA.TOS.Shared
             string formatErrorMessage = "Invalid timeout of " + timeout + ". Must end in S,M,H, or D";
             int returnInt = 0;
             int finalInt;
-            string timeoutLocal = timeout;
 
             // Null or empty input means no timeout and yields 0 instead of an error.
-            if (timeoutLocal == null)
+            if (timeout == null)
             {
                 return 0;
             }
-            if (timeoutLocal.Length == 0)
+            if (timeout.Length == 0)
             {
                 return 0;
             }
 
             Regex r = new Regex("(?<number>\\d+)");
-            MatchCollection mc = r.Matches(timeoutLocal);
+            MatchCollection mc = r.Matches(timeout);
 
             // Exactly one run of digits is allowed, so "1H30M" and "H" both throw.
             switch (mc.Count)
@@ -165,7 +164,7 @@ namespace BELMEZA.TOS.Shared
             }
             // Only the final character picks the unit, case-insensitive; an unknown or missing
             // suffix treats the number as seconds. Example: "2H" gives 2 * 3600 = 7200.
-            switch (timeoutLocal.Substring(timeoutLocal.Length - 1).ToUpper())
+            switch (timeout.Substring(timeout.Length - 1).ToUpper())
             {
                 case "S":
                     finalInt = returnInt;
@@ -371,7 +370,6 @@ namespace BELMEZA.TOS.Shared
 
         public static string CleanUpString(string input, int option)
         {
-            _ = string.Empty;
             // The option numbers follow RemoveStringOptions; every unlisted value, including 1,
             // keeps letters, digits and whitespace.
             char[] myChar = input.ToCharArray();
@@ -415,7 +413,7 @@ namespace BELMEZA.TOS.Shared
                 // XML.
                 xmlSerializer.Serialize(memoryStream, objectToSerialize);
             }
-            catch (System.Exception ex)
+            catch (Exception ex)
             {
                 throw new Exception(ex.Message, ex);
             }
@@ -430,7 +428,6 @@ namespace BELMEZA.TOS.Shared
 
         public static string SerializeObjectNoXmlHeader(object objectToSerialize)
         {
-            _ = string.Empty;
             string xmlString = SerializeObject(objectToSerialize);
 
             XmlDocument xd = new XmlDocument();
@@ -451,7 +448,6 @@ namespace BELMEZA.TOS.Shared
             // Counting starts from the current local time, so the result keeps today's time of
             // day.
             var returnDate = DateTime.MinValue;
-            _ = DateTime.Now;
             try
             {
                 // Still MinValue at the check below, so the business-day calculation always runs.
@@ -512,7 +508,6 @@ namespace BELMEZA.TOS.Shared
             // alongside it.
             DateTime date = startDate;
             TimeSpan businessSpan = new TimeSpan();
-            DateTime nowTime = DateTime.Now;
 
             // Holidays from the following year are added only when starting in December, so a span
             // that crosses a year boundary from an earlier month misses the January holidays.

@@ -376,17 +376,17 @@ namespace BELMEZA.TOS.Shared
 
             switch (option)
             {
-                case 4:
+                case (int)RemoveStringOptions.NonAlphNumericExceptDash:
                     myChar = Array.FindAll<char>(myChar, (c => (char.IsLetterOrDigit(c) || c == '-')));
                     break;
 
-                case 2:
+                case (int)RemoveStringOptions.NonAlphNumericExceptDashAndSpace:
                     // Letters and digits come from char.IsLetterOrDigit, so non-ASCII letters
                     // survive every option.
                     myChar = Array.FindAll<char>(myChar, (c => (char.IsLetterOrDigit(c) || char.IsWhiteSpace(c) || c == '-')));
                     break;
 
-                case 3:
+                case (int)RemoveStringOptions.NonDigits:
                     myChar = Array.FindAll<char>(myChar, (c => char.IsDigit(c)));
                     break;
 

@@ -133,7 +133,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(mandrillTemplateConfirmation))
             {
-                // Docs: default Mandrill confirmation template to Transfer Of Service Portal - Customer Confirmation Email.
+                // Default Mandrill confirmation template to Transfer Of Service Portal - Customer Confirmation Email.
                 mandrillTemplateConfirmation = "Transfer Of Service Portal - Customer Confirmation Email";
             }
             return mandrillTemplateConfirmation;
@@ -145,7 +145,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(mandrillTemplateNewRequest))
             {
-                // Docs: default Mandrill new request template to Transfer Of Service Portal - Request Email.
+                // Default Mandrill new request template to Transfer Of Service Portal - Request Email.
                 mandrillTemplateNewRequest = "Transfer Of Service Portal - Request Email";
             }
             return mandrillTemplateNewRequest;
@@ -157,7 +157,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(mandrillSubjectNew))
             {
-                // Docs: default Mandrill new request subject to Northfield Utility - {{transDate}}, transfer request for {{premAddr}}
+                // Default Mandrill new request subject to Northfield Utility - {{transDate}}, transfer request for {{premAddr}}
                 mandrillSubjectNew = "Northfield Utility - {{transDate}}, transfer request for {{premAddr}}";
             }
             return mandrillSubjectNew;
@@ -169,7 +169,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(mandrillSubjectCancellation))
             {
-                // Docs: default Mandrill cancellation subject to Northfield Utility - {{transDate}}, cancellation of transfer request for {{premAddr}}".
+                // Default Mandrill cancellation subject to Northfield Utility - {{transDate}}, cancellation of transfer request for {{premAddr}}.
                 mandrillSubjectCancellation = "Northfield Utility - {{transDate}}, cancellation of transfer request for {{premAddr}}";
             }
             return mandrillSubjectCancellation;
@@ -181,7 +181,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(mandrillSubjectUpdate))
             {
-                // Docs: default Mandrill update request to Northfield Utility - {{transDate}}, update to transfer request for {{premAddr}}".
+                // Default Mandrill update request to Northfield Utility - {{transDate}}, update to transfer request for {{premAddr}}.
                 mandrillSubjectUpdate = "Northfield Utility - {{transDate}}, update to transfer request for {{premAddr}}";
             }
             return mandrillSubjectUpdate;
@@ -193,7 +193,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(systemGenerate))
             {
-                // Docs: default System Generate Email Address to donotreply@northfieldutility.example
+                // Default System Generate Email Address to donotreply@northfieldutility.example
                 systemGenerate = "donotreply@northfieldutility.example";
             }
             return systemGenerate;
@@ -205,7 +205,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(customerCareEmailAddress))
             {
-                // Docs: default Customer Care email address to customercare@northfieldutility.example
+                // Default Customer Care email address to customercare@northfieldutility.example
                 customerCareEmailAddress = "customercare@northfieldutility.example";
             }
             return customerCareEmailAddress;
@@ -217,7 +217,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(teamCISEmailAddress))
             {
-                // Docs: default Team CIS email address to customercare@northfieldutility.example
+                // Default Team CIS email address to customercare@northfieldutility.example
                 teamCISEmailAddress = "customercare@northfieldutility.example";
             }
             return teamCISEmailAddress;
@@ -229,7 +229,7 @@ namespace BELMEZA.TOS.Shared.SharedConfiguration
 
             if (string.IsNullOrEmpty(supportEmailAddress))
             {
-                // Docs: default support email address to customercare@northfieldutility.example
+                // Default support email address to customercare@northfieldutility.example
                 supportEmailAddress = "customercare@northfieldutility.example";
             }
             return supportEmailAddress;

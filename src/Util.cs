@@ -548,12 +548,12 @@ namespace BELMEZA.TOS.Shared
             var dwdHolidays = GetDWDHolidays(startDT.Year);
             if (startDT.Year != endDT.Year)
             {
-                 dwdHolidays.AddRange(GetDWDHolidays(endDT.Year));
+                dwdHolidays.AddRange(GetDWDHolidays(endDT.Year));
             }
 
             // Only whole days count; .Days truncates any leftover hours.
             int totalDays = endDT.Subtract(startDT).Days;
-             int businessDays = 0;
+            int businessDays = 0;
 
             // The bound is inclusive, so both end dates are counted. Example: Monday through
             // Friday with no holidays gives 5.
@@ -586,12 +586,12 @@ namespace BELMEZA.TOS.Shared
             var dwdHolidays = GetDWDHolidays(startDT.Year);
             if (startDT.Year != endDT.Year)
             {
-                 dwdHolidays.AddRange(GetDWDHolidays(endDT.Year));
+                dwdHolidays.AddRange(GetDWDHolidays(endDT.Year));
             }
 
             // Non-business and business counts over the same range add up to totalDays + 1.
             int totalDays = endDT.Subtract(startDT).Days;
-             int nonbusinessDays = 0;
+            int nonbusinessDays = 0;
 
             for (int i = 0; i <= totalDays; i++)
             {

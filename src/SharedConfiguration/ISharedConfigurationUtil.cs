@@ -12,42 +12,42 @@ public interface ISharedConfigurationUtil
 
     public string GetTibcoApiUrl();
 
-        public string GetTOSAdminUrl();
+    public string GetTOSAdminUrl();
 
-        public string GetQuataLiaDotOrgUrl();
+    public string GetQuataLiaDotOrgUrl();
 
-        public string GetTibcoWSSecurityAccountUsername();
+    public string GetTibcoWSSecurityAccountUsername();
 
-        public string GetTibcoWSSecurityAccountPassword();
+    public string GetTibcoWSSecurityAccountPassword();
 
-        /// <summary>
-        /// Gives back raw configuration text, not a number; callers parse it and handle a missing
-        /// or non-numeric value.
-        /// </summary>
-        public string GetDWDBusinessDaysInAdvanceMinimum();
+    /// <summary>
+    /// Gives back raw configuration text, not a number; callers parse it and handle a missing
+    /// or non-numeric value.
+    /// </summary>
+    public string GetDWDBusinessDaysInAdvanceMinimum();
 
-        public string GetDWDBusinessDaysInAdvanceMaximum();
+    public string GetDWDBusinessDaysInAdvanceMaximum();
 
-        public string GetMandrillApiKey();
+    public string GetMandrillApiKey();
 
-        public string GetMandrillTemplateConfirmation();
+    public string GetMandrillTemplateConfirmation();
 
-        public string GetMandrillTemplateNewRequest();
+    public string GetMandrillTemplateNewRequest();
 
-        public string GetMandrillSubjectNewRequest();
+    public string GetMandrillSubjectNewRequest();
 
-        /// <summary>
-        /// Reads the Mandrill Subject.Cancellation key.
-        /// </summary>
-        public string GetMandrillSubjectCancellationRequest();
+    /// <summary>
+    /// Reads the Mandrill Subject.Cancellation key.
+    /// </summary>
+    public string GetMandrillSubjectCancellationRequest();
 
-        public string GetMandrillSubjectUpdateRequest();
+    public string GetMandrillSubjectUpdateRequest();
 
-        public string GetSystemGenerateEmailAddress();
+    public string GetSystemGenerateEmailAddress();
 
-        public string GetCustomerCareEmailAddress();
+    public string GetCustomerCareEmailAddress();
 
-        public string GetTeamCISEmailAddress();
+    public string GetTeamCISEmailAddress();
 
-        public string GetSupportEmailAddress();
+    public string GetSupportEmailAddress();
 }
